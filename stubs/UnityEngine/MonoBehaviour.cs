@@ -1,0 +1,62 @@
+// Stand-in for Unity's MonoBehaviour, its coroutines and its yield instructions. Not Unity's code:
+// only the members that the scripts call; Engine.cs runs them.
+using System;
+using System.Collections;
+
+namespace UnityEngine {
+	public class MonoBehaviour : Behaviour {
+		/// <summary>Runs to its first yield at once, then on in later frames.</summary>
+		public Coroutine StartCoroutine(IEnumerator routine) {
+			Routine r = new Routine { owner = this, body = routine };
+			Engine.Step(r);
+			return new Coroutine { routine = r };
+		}
+
+		public Coroutine StartCoroutine(string methodName) {
+			return StartCoroutine((IEnumerator) GetType().GetMethod(methodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).Invoke(this, null));
+		}
+
+		public void Invoke(string methodName, float time) {
+			InvokeRepeating(methodName, time, 0);
+		}
+
+		/// <summary>A repeat rate of 0 calls the method once.</summary>
+		public void InvokeRepeating(string methodName, float time, float repeatRate) {
+			Engine.timers.Add(new Timer { owner = this, method = methodName, at = Engine.clock + time, rate = repeatRate });
+		}
+	}
+
+	public class YieldInstruction {
+	}
+
+	public sealed class Coroutine : YieldInstruction {
+		internal Routine routine;
+	}
+
+	public sealed class WaitForSeconds : YieldInstruction {
+		internal readonly float seconds;
+
+		public WaitForSeconds(float seconds) {
+			this.seconds = seconds;
+		}
+	}
+
+	public sealed class WaitForEndOfFrame : YieldInstruction {
+	}
+
+	public abstract class CustomYieldInstruction {
+		public abstract bool keepWaiting { get; }
+	}
+
+	[AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
+	public class HeaderAttribute : Attribute {
+		public HeaderAttribute(string header) {
+		}
+	}
+
+	[AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
+	public class SpaceAttribute : Attribute {
+		public SpaceAttribute(float height) {
+		}
+	}
+}

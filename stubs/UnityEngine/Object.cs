@@ -92,7 +92,7 @@ namespace UnityEngine {
 					foreach (object item in list) copy.Add(CopyValue(item, map));
 					return copy;
 			}
-			if (value == null || value is string || !value.GetType().IsDefined(typeof(SerializableAttribute), false)) return value;
+			if (value == null || value is string || value.GetType().IsValueType || !value.GetType().IsDefined(typeof(SerializableAttribute), false)) return value;
 			object clone = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(value, null);
 			CopyFields(clone, map);
 			return clone;

@@ -26,7 +26,7 @@ public class chooseRoundController : MonoBehaviour
                     boardController[i].name_board_TXT = data_character.Language[PlayerPrefs.GetInt("id_language")].board_vegetables;
                     break;
                 case 1:
-                    boardController[i].name_board_TXT = data_character.Language[PlayerPrefs.GetInt("id_language")].board_transport;
+                    boardController[i].name_board_TXT = data_character.Language[PlayerPrefs.GetInt("id_language")].board_household;
                     break;
                 case 2:
                     boardController[i].name_board_TXT = data_character.Language[PlayerPrefs.GetInt("id_language")].board_fruits;

@@ -9,6 +9,44 @@ using Xunit;
 
 static class World
 {
+    /// <summary>A fresh world from the intro, as a new run of the game starts: the shared state
+    /// of the scripts as it is at launch, and no saved prefs.</summary>
+    public static void Start()
+    {
+        data_character.roundLoad = "menuMain";
+        data_character.acceptBoard = new bool[8];
+        data_character.singleArcade_SWITCH = data_character.isMusicScene = false;
+        data_character.id_board_actually = data_character.id_round_actually = 0;
+        Host.Start();
+        Engine.Run(Host.settle);
+    }
+
+    /// <summary>Taps each button in turn, as the host does for typed lines.</summary>
+    public static void Go(params string[] lines)
+    {
+        foreach (string line in lines) Assert.True(Host.Do(line), "tap " + line);
+    }
+
+    public static T Get<T>(string name)
+    {
+        return GameObject.Find(name).GetComponent<T>();
+    }
+
+    public static string Scene()
+    {
+        return UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
+    }
+
+    /// <summary>Saves every round of a board as won with three stars.</summary>
+    public static void Fill(int board)
+    {
+        for (int r = 0; r < 9; r++)
+        {
+            data_character.PlayerPrefs_ChangeRound(board, r);
+            data_character.PlayerPrefs_ChangeStar(board, r, 3);
+        }
+    }
+
     /// <summary>Runs frames until the condition holds, for work that waits on real I/O.</summary>
     public static void RunUntil(Func<bool> condition)
     {

@@ -6,14 +6,13 @@ using System.Collections.Generic;
 
 namespace UnityEngine {
 	public class Sprite : Object {
-		public Texture2D texture { get; private set; }
 		public Rect rect { get; private set; }
 
 		internal Sprite() {
 		}
 
 		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) {
-			return new Sprite { texture = texture, rect = rect, name = texture?.name };
+			return new Sprite { rect = rect, name = texture?.name };
 		}
 	}
 

@@ -146,7 +146,6 @@ namespace UnityEngine {
 			r.frame = frame;
 			if (!r.body.MoveNext()) {
 				routines.Remove(r);
-				r.done = true;
 				return;
 			}
 			r.wait = r.body.Current;
@@ -166,7 +165,6 @@ namespace UnityEngine {
 					case WaitForSeconds _: ready = !endOfFrame && r.frame < frame && clock >= r.until - 1e-6; break;
 					case AsyncOperation op: ready = !endOfFrame && op.isDone; break;
 					case CustomYieldInstruction custom: ready = !endOfFrame && !custom.keepWaiting; break;
-					case Coroutine inner: ready = !endOfFrame && inner.routine.done; break;
 					default: ready = !endOfFrame && r.frame < frame; break;
 				}
 				if (ready) Step(r);
@@ -229,7 +227,6 @@ namespace UnityEngine {
 		public object wait;
 		public double until;
 		public int frame;
-		public bool done;
 	}
 
 	internal class Timer {

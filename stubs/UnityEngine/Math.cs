@@ -44,10 +44,6 @@ namespace UnityEngine {
 			if (distance <= maxDistanceDelta || distance == 0) return target;
 			return current + toTarget * (maxDistanceDelta / distance);
 		}
-
-		public override string ToString() {
-			return "(" + x + ", " + y + ", " + z + ")";
-		}
 	}
 
 	public struct Color {

@@ -9,7 +9,7 @@ namespace UnityEngine {
 		public Coroutine StartCoroutine(IEnumerator routine) {
 			Routine r = new Routine { owner = this, body = routine };
 			Engine.Step(r);
-			return new Coroutine { routine = r };
+			return new Coroutine();
 		}
 
 		public Coroutine StartCoroutine(string methodName) {
@@ -30,7 +30,6 @@ namespace UnityEngine {
 	}
 
 	public sealed class Coroutine : YieldInstruction {
-		internal Routine routine;
 	}
 
 	public sealed class WaitForSeconds : YieldInstruction {

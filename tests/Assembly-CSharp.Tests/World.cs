@@ -37,9 +37,10 @@ static class World
         return UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
     }
 
-    /// <summary>Saves every round of a board as won with three stars.</summary>
+    /// <summary>Saves every round of a board as won with three stars, and its pictures.</summary>
     public static void Fill(int board)
     {
+        for (int i = 0; i < 30; i++) data_character.PlayerPrefs_ChangeIcons(board, i);
         for (int r = 0; r < 9; r++)
         {
             data_character.PlayerPrefs_ChangeRound(board, r);

@@ -107,6 +107,8 @@ public class RoundTests
         Assert.Null(GameObject.Find("Star2"));
         Assert.NotNull(GameObject.Find("Star1"));
         Assert.Equal(2, PlayerPrefs.GetInt("Star00"));
+        World.Go("EndMenu");
+        Assert.Equal("menuArcade", World.Scene());
     }
 
     [Fact]

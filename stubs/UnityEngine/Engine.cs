@@ -102,19 +102,21 @@ namespace UnityEngine {
 			}
 		}
 
-		/// <summary>Awake once, then OnEnable, for the components of an object just active.</summary>
-		internal static void Awaken(GameObject root) {
+		/// <summary>Awake once for each new component on an active object; OnEnable for those, or,
+		/// for an object just activated, for all that it made active.</summary>
+		internal static void Awaken(GameObject root, bool activated = false) {
+			List<Component> enabled = new List<Component>();
 			foreach (GameObject go in Subtree(root)) {
 				if (!go.activeInHierarchy) continue;
 				foreach (Component c in go.components.ToArray()) {
+					if (activated || !c.awoken) enabled.Add(c);
 					if (c.awoken || c.destroyed) continue;
 					c.awoken = true;
 					Send(c, "Awake");
 				}
 			}
-			foreach (GameObject go in Subtree(root)) {
-				if (!go.activeInHierarchy) continue;
-				foreach (Component c in go.components.ToArray()) Send(c, "OnEnable");
+			foreach (Component c in enabled) {
+				if (Live(c)) Send(c, "OnEnable");
 			}
 		}
 

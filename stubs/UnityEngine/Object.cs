@@ -130,7 +130,7 @@ namespace UnityEngine {
 		public void SetActive(bool value) {
 			bool was = activeInHierarchy;
 			activeSelf = value;
-			if (!was && activeInHierarchy && !Engine.building) Engine.Awaken(this);
+			if (!was && activeInHierarchy && !Engine.building) Engine.Awaken(this, true);
 		}
 
 		/// <summary>Adding a Transform's subclass (a RectTransform) replaces the Transform.</summary>

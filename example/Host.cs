@@ -1,3 +1,4 @@
+// The host: a stand-in for Unity's event system and screen, for the start and the tests.
 using System.Globalization;
 using System.Text;
 using UnityEngine;

@@ -1,3 +1,4 @@
+// The host: a stand-in for Unity's player, which starts the game and reads typed taps.
 using System;
 using System.IO;
 using UnityEngine;

@@ -1,3 +1,4 @@
+// The host: a stand-in for the scenes that Unity's editor saves, and for the end panel's animation.
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -81,13 +81,16 @@ namespace UnityEngine {
 		public bool allowSceneActivation { get; set; } = true;
 
 		internal void Tick() {
-			progress = scene == null ? 1 : Math.Min(++frames / 10f, 0.9f);
-			if (scene != null && (progress < 0.9f || !allowSceneActivation)) return;
-			if (scene != null) {
-				Engine.nextScene = scene;
-				Engine.Load();
+			if (scene == null) {
 				progress = 1;
+				isDone = true;
+				return;
 			}
+			progress = Math.Min(++frames / 10f, 0.9f);
+			if (progress < 0.9f || !allowSceneActivation) return;
+			Engine.nextScene = scene;
+			Engine.Load();
+			progress = 1;
 			isDone = true;
 		}
 	}

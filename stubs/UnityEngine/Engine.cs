@@ -9,7 +9,7 @@ using System.Reflection;
 namespace UnityEngine {
 	public static class Engine {
 		/// <summary>Simulated seconds per frame.</summary>
-		public const float step = 0.02f;
+		const float step = 0.02f;
 		/// <summary>One builder per scene, which makes the scene's objects; names match in any case.</summary>
 		public static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>(StringComparer.OrdinalIgnoreCase);
 		/// <summary>Set by Application.Quit.</summary>
@@ -35,7 +35,6 @@ namespace UnityEngine {
 			operations.Clear();
 			nextScene = null;
 			quit = false;
-			Time.time = 0;
 			clock = 0;
 			AudioListener.volume = 1;
 			PlayerPrefs.Open(null);
@@ -57,7 +56,6 @@ namespace UnityEngine {
 			frame++;
 			Time.deltaTime = step;
 			clock += step;
-			Time.time = (float) clock;
 			List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
 			foreach (GameObject go in Active()) {
 				foreach (Component c in go.components) {

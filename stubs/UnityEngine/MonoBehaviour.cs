@@ -12,8 +12,10 @@ namespace UnityEngine {
 			return new Coroutine();
 		}
 
+		/// <summary>Calls the method by name, as a message, which starts the routine it returns.</summary>
 		public Coroutine StartCoroutine(string methodName) {
-			return StartCoroutine((IEnumerator) GetType().GetMethod(methodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).Invoke(this, null));
+			Engine.Send(this, methodName);
+			return new Coroutine();
 		}
 
 		public void Invoke(string methodName, float time) {

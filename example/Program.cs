@@ -11,7 +11,7 @@ public static class Program
 {
     public static void Main()
     {
-        Host.Start(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "unity3d", "pairs", "prefs"));
+        Host.Start(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.DoNotVerify), "unity3d", "pairs", "prefs"));
         Engine.Run(Host.settle);
         Console.Write(Host.Screen());
         string line;

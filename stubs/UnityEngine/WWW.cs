@@ -12,7 +12,7 @@ namespace UnityEngine {
 		readonly Task<byte[]> load;
 
 		public WWW(string url) {
-			load = url.StartsWith("file://") ? File.ReadAllBytesAsync(new Uri(url).LocalPath) : Fetch(url);
+			load = url.StartsWith("file://") ? Task.Run(() => File.ReadAllBytes(new Uri(url).LocalPath)) : Fetch(url);
 		}
 
 		static async Task<byte[]> Fetch(string url) {

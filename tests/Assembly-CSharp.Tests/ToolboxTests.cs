@@ -165,6 +165,12 @@ public class ToolboxTests
         Loader.LoadWebTexture(address + "missing.png", texture => { loaded = texture; called = true; });
         World.RunUntil(() => called);
         Assert.Null(loaded);
+
+        called = false;
+        loaded = new Texture2D(1, 1);
+        Loader.LoadWebTexture("file:///no/such/folder/pic.png", texture => { loaded = texture; called = true; });
+        World.RunUntil(() => called);
+        Assert.Null(loaded);
         Engine.Frame();
         Assert.Null(GameObject.Find("WWWTextureLoader"));
     }

@@ -50,9 +50,9 @@ public static class Scenes
         Picture("Background", null, "UI/background");
         Make("Cloud1").AddComponent<cloudAnim>();
         Make("Cloud2").AddComponent<cloudAnim>();
-        Label("ArcadeText", Tap("Arcade", null, () => { menu.changeSingleArcade(false); menu.loadScene_BTN("menuArcade"); }).gameObject);
-        Label("SingleText", Tap("Single", null, () => menu.loadScene_BTN("menuSingle")).gameObject);
-        Label("AlbumText", Tap("Album", null, () => menu.loadScene_BTN("album")).gameObject);
+        Text arcade = Label("ArcadeText", Tap("Arcade", null, () => { menu.changeSingleArcade(false); menu.loadScene_BTN("menuArcade"); }).gameObject);
+        Text single = Label("SingleText", Tap("Single", null, () => menu.loadScene_BTN("menuSingle")).gameObject);
+        Text album = Label("AlbumText", Tap("Album", null, () => menu.loadScene_BTN("album")).gameObject);
         Tap("Settings", null, menu.SettingsPanel_BTN);
         Tap("Quit", null, menu.quit_BTN);
         Tap("ProVersion", null, menu.memoProLink_BTN);
@@ -82,7 +82,7 @@ public static class Scenes
         }
         options.sound_IMG = Tap("SoundSwitch", options.PanelsOptions[1], menu.OnOffSound).GetComponent<Image>();
         options.soundOnOff_IMG = new[] { Art("UI/sound_on"), Art("UI/sound_off") };
-        menu.translate.object_to_translate = new List<Text> { Find("ArcadeText"), Find("SingleText"), Find("AlbumText"),
+        menu.translate.object_to_translate = new List<Text> { arcade, single, album,
             Label("ResetWarning", options.PanelsOptions[2]), Label("ResetHold", options.PanelsOptions[2]) };
         EventTrigger reset = Picture("ResetButton", options.PanelsOptions[2], "UI/reset").gameObject.AddComponent<EventTrigger>();
         reset.pointerDown = menu.StartClickToResetSettings_BTN;
@@ -321,11 +321,6 @@ public static class Scenes
     static Text Label(string name, GameObject parent)
     {
         return Make(name, parent).AddComponent<Text>();
-    }
-
-    static Text Find(string name)
-    {
-        return GameObject.Find(name).GetComponent<Text>();
     }
 
     static Button Tap(string name, GameObject parent, Action onClick)

@@ -259,9 +259,10 @@ public class roundController : MonoBehaviour
     // total || normal scene
     internal void Generate_Show()
     {
-        // Flags and counters are cleared before dealing. If the old winPlace flags survived,
+        // Flags, open tiles and counters are cleared before dealing. If the old winPlace flags survived,
         // checkWinPlaceForButtons would report the new board as already finished.
         resetWinPlace();
+        resetAnimatorSettings();
         GAME_id_icon = -1;
         GAME_attempt = 0;
         GAME_count_click = 0;
@@ -324,9 +325,10 @@ public class roundController : MonoBehaviour
             }
             else
             {
-                // endArcade runs 1.4 seconds later, so the last pair stays visible before the end
-                // panel opens.
-                InvokeRepeating("endArcade", 1.4f, 0);
+                // endArcade runs once, 1.4 seconds later, so the last pair stays visible before the
+                // end panel opens.
+                if (!IsInvoking("endArcade"))
+                    Invoke("endArcade", 1.4f);
             }
         }
         else if (GAME_attempt == 2)

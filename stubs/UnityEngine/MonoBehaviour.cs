@@ -26,6 +26,10 @@ namespace UnityEngine {
 		public void InvokeRepeating(string methodName, float time, float repeatRate) {
 			Engine.timers.Add(new Timer { owner = this, method = methodName, at = Engine.clock + time, rate = repeatRate });
 		}
+
+		public bool IsInvoking(string methodName) {
+			return Engine.timers.Exists(t => t.owner == this && t.method == methodName);
+		}
 	}
 
 	public class YieldInstruction {

@@ -102,7 +102,21 @@ public class RoundTests
         Assert.Equal(1, PlayerPrefs.GetInt("Icon04"));
         Assert.Equal(0, PlayerPrefs.GetInt("Icon05"));
 
+        // Retry tapped as soon as the end panel opens deals the round face down, and the panel
+        // stays shut.
         World.Go("EndRetry");
+        List<string[]> pairs = Pairs();
+        string[] miss = { pairs[0][0], pairs[1][0] };
+        foreach (string[] two in new[] { miss, miss, miss }.Concat(pairs))
+        {
+            Host.Tap(two[0]);
+            Host.Tap(two[1]);
+            Engine.Run(1.1f);
+        }
+        World.RunUntil(() => GameObject.Find("EndPanel") != null);
+        World.Go("EndRetry");
+        Assert.Null(GameObject.Find("EndPanel"));
+        Assert.DoesNotContain(pairs.SelectMany(pair => pair), Open);
         Play(6);
         Assert.Null(GameObject.Find("Star2"));
         Assert.NotNull(GameObject.Find("Star1"));

@@ -109,8 +109,8 @@ public class buttonsControlls : MonoBehaviour
                     checkMusic = 1;
                     if (checkMenuOptions)
                     {
-                    musicBtn.sprite = MusicSoundsIcons[1];
-                    PlayerPrefs.SetInt("checkMusicSave", 1); }
+                    musicBtn.sprite = MusicSoundsIcons[1]; }
+                    PlayerPrefs.SetInt("checkMusicSave", 1);
                 }
                 else
                 {

@@ -75,7 +75,7 @@ namespace UnityEngine {
 				if (t.owner.destroyed) {
 					timers.Remove(t);
 				} else if (clock >= t.at - 1e-6) {
-					if (t.rate > 0) t.at += t.rate; else timers.Remove(t);
+					timers.Remove(t);
 					Send(t.owner, t.method);
 				}
 			}
@@ -232,6 +232,6 @@ namespace UnityEngine {
 	internal class Timer {
 		public MonoBehaviour owner;
 		public string method;
-		public double at, rate;
+		public double at;
 	}
 }

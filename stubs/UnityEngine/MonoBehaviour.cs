@@ -19,12 +19,7 @@ namespace UnityEngine {
 		}
 
 		public void Invoke(string methodName, float time) {
-			InvokeRepeating(methodName, time, 0);
-		}
-
-		/// <summary>A repeat rate of 0 calls the method once.</summary>
-		public void InvokeRepeating(string methodName, float time, float repeatRate) {
-			Engine.timers.Add(new Timer { owner = this, method = methodName, at = Engine.clock + time, rate = repeatRate });
+			Engine.timers.Add(new Timer { owner = this, method = methodName, at = Engine.clock + time });
 		}
 
 		public bool IsInvoking(string methodName) {

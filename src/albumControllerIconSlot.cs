@@ -7,6 +7,6 @@ public class albumControllerIconSlot : MonoBehaviour
     {
         // The path is built from this object's name, so renaming the slot or its image/Image
         // children breaks the lookup.
-        icon = GameObject.Find(gameObject.name.ToString() + "/image/Image");
+        icon = GameObject.Find(gameObject.name + "/image/Image");
     }
 }

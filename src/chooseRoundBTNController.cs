@@ -95,8 +95,7 @@ public class chooseRoundBTNController : MonoBehaviour
         if (data_character.isMusicScene)
         {
            // The integer range excludes 8, so the board is one of the music boards 4 to 7.
-           int id = Random.Range(4, 8);
-            data_character.id_board_actually = id;
+           data_character.id_board_actually = Random.Range(4, 8);
         }
         StartCoroutine(LoadScene_IE());
     }

@@ -92,7 +92,7 @@ public class menuController : MonoBehaviour {
         {
             // Tiles are added after the Awake loop above, so each copy receives already-loaded
             // sprites and names.
-            board_List.Add((GameObject) Instantiate(instance_PREFAB));
+            board_List.Add(Instantiate(instance_PREFAB));
             board_List[i].transform.SetParent(instantiate_GAMEOBJECT.transform);
             board_List[i].name = "Board" + i;
             // Reset scale after reparenting, since SetParent keeps world scale and a scaled canvas

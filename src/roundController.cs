@@ -491,8 +491,7 @@ public class roundController : MonoBehaviour
         if (data_character.isMusicScene)
         {
             // Random.Range(4, 8) gives a music board from 4 to 7.
-            int rand = Random.Range(4, 8);
-            data_character.id_board_actually = rand;
+            data_character.id_board_actually = Random.Range(4, 8);
         }
 
         resetAnimatorSettings();

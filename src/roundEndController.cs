@@ -39,8 +39,7 @@ public class roundEndController : MonoBehaviour
         if (data_character.isMusicScene)
         {
             // Random.Range(4, 8) gives a music board from 4 to 7.
-            int rand = Random.Range(4, 8);
-            data_character.id_board_actually = rand;
+            data_character.id_board_actually = Random.Range(4, 8);
         }
         sound.Play(0);
         roundcontroller.Generate_Show();
@@ -58,8 +57,7 @@ public class roundEndController : MonoBehaviour
             //generate random music board
             if (data_character.isMusicScene)
             {
-                int rand = Random.Range(4, 8);
-                data_character.id_board_actually = rand;
+                data_character.id_board_actually = Random.Range(4, 8);
             }
             data_character.id_round_actually++;
             roundcontroller.Generate_Show();

@@ -17,8 +17,7 @@ namespace JALMENIA.Util {
 		/// </summary>
 		public static T ParseEnum<T>(string value) {
 			try {
-				T res = (T) Enum.Parse(typeof(T), value, true);
-				return res;
+				return (T) Enum.Parse(typeof(T), value, true);
 			} catch (Exception ex) {
 				UnityEngine.Debug.LogWarning("Enum Parsing failed: " +  ex.Message);
 				return default(T);

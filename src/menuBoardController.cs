@@ -61,7 +61,7 @@ public class menuBoardController : MonoBehaviour {
     /// </summary>
     private bool checkStar()
     {
-        for(int i = 0;i<9;i++)
+        for(int i = 0;i<data_character.round_howMany;i++)
         {
             if(PlayerPrefs.GetInt("Star" + id_board.ToString() + i.ToString()) != 3)
             {

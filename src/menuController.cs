@@ -159,7 +159,7 @@ public class menuController : MonoBehaviour {
     /// </summary>
     private int checkStarForBoard(int id_board)
     {
-        for(int i = 0;i<9;i++)
+        for(int i = 0;i<data_character.round_howMany;i++)
         {
             if(PlayerPrefs.GetInt("Star" + id_board.ToString() + i.ToString()) != 3)
             {
@@ -174,7 +174,7 @@ public class menuController : MonoBehaviour {
     /// </summary>
     private bool checkStarForThisBoard()
     {
-        for(int i = 0;i<9;i++)
+        for(int i = 0;i<data_character.round_howMany;i++)
         {
             if(PlayerPrefs.GetInt("Star" + 8 + i.ToString()) != 3)
             {

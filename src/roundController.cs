@@ -96,7 +96,7 @@ public class roundController : MonoBehaviour
             board[i].id = i;
             board[i].background = Resources.Load<Sprite>("Board_[Background&&Icons&&Tiles]/" + i.ToString() + "/background");
             board[i].tiles = Resources.Load<Sprite>("Board_[Background&&Icons&&Tiles]/" + i.ToString() + "/tiles");
-            for (int j = 0; j < 30; j++)
+            for (int j = 0; j < data_character.icons_howMany; j++)
             {
                 board[i].icon.Add(Resources.Load<Sprite>("Board_[Background&&Icons&&Tiles]/" + i.ToString() + "/Icons/" + j.ToString()));
             }

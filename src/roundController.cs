@@ -135,7 +135,6 @@ public class roundController : MonoBehaviour
         //#########################################
     }
     // generate for each round
-    //same 1
     List<int> Generate_AvailableIcons()
     {
         //generate list of icons, witch user can use for content
@@ -151,7 +150,6 @@ public class roundController : MonoBehaviour
         }
         return AvailableIcons;
     }
-    // 2)
     List<int> Generate_ArrayIconsForRound(List<int> AvailableIcons)
     {
         // Picks pairs_Count different icons. AvailableIcons must hold at least that many, or the
@@ -175,7 +173,6 @@ public class roundController : MonoBehaviour
         }
         return randomIconsForRound;
     }
-    // 3)
     void Generate_ShowBoardAndRound(List<int> randomIcons)
     {
         // Two slots per pair, with -1 marking a free slot. Example: 3 pairs give 6 slots.
@@ -394,23 +391,23 @@ public class roundController : MonoBehaviour
             }
         }
     }
-    // 0) change winPlace actually round
+    // change winPlace actually round
     private void changeWinPlace(int id)
     {
         GameObject.Find("Round" + data_character.id_round_actually.ToString()).GetComponent<roundTilesController>().tiles[id].GetComponent<roundTilesControllerParent>().Tiles_Click_BTN.GetComponent<roundTilesControllerParentParent>().winPlace = true;
         
     }
-    // 1) animator
+    // animator
     private void changeAnimatorValue(int id)
     {
         GameObject.Find("Round" + data_character.id_round_actually.ToString()).GetComponent<roundTilesController>().tiles[id].GetComponent<roundTilesControllerParent>().Tiles_Click_BTN.GetComponent<roundTilesControllerParentParent>().anim.SetBool("is_active", false);
     }
-    // 2) actually restart value 
+    // actually restart value 
     private void changeActually(int id)
     {
         GameObject.Find("Round" + data_character.id_round_actually.ToString()).GetComponent<roundTilesController>().tiles[id].GetComponent<roundTilesControllerParent>().Tiles_Click_BTN.GetComponent<roundTilesControllerParentParent>().actually = false;
     }
-    // 3) button active in Round
+    // button active in Round
     private void changeButtonActive(bool Switch)
     {
         for (int i = 0; i < GameObject.Find("Round" + data_character.id_round_actually.ToString()).GetComponent<roundTilesController>().tiles.Count; i++)
@@ -418,7 +415,6 @@ public class roundController : MonoBehaviour
             GameObject.Find("Round" + data_character.id_round_actually.ToString()).GetComponent<roundTilesController>().tiles[i].GetComponent<roundTilesControllerParent>().Tiles_Click_BTN.GetComponent<roundTilesControllerParentParent>().GetComponent<Button>().enabled = Switch;
         }
     }
-    // 4)
     private void resetWinPlace()
     {
         for (int i = 0; i < GameObject.Find("Round" + data_character.id_round_actually.ToString()).GetComponent<roundTilesController>().tiles.Count; i++)
@@ -427,7 +423,6 @@ public class roundController : MonoBehaviour
             GameObject.Find("Round" + data_character.id_round_actually.ToString()).GetComponent<roundTilesController>().tiles[i].GetComponent<roundTilesControllerParent>().Tiles_Click_BTN.GetComponent<roundTilesControllerParentParent>().actually = false;
         }
     }
-    // 5)
     private void resetAnimatorSettings()
     {
         for (int i = 0; i < GameObject.Find("Round" + data_character.id_round_actually.ToString()).GetComponent<roundTilesController>().tiles.Count; i++)
@@ -435,7 +430,7 @@ public class roundController : MonoBehaviour
             GameObject.Find("Round" + data_character.id_round_actually.ToString()).GetComponent<roundTilesController>().tiles[i].GetComponent<roundTilesControllerParent>().Tiles_Click_BTN.GetComponent<roundTilesControllerParentParent>().anim.SetBool("is_active", false);
         }
     }
-    // 6) checking for the next level
+    // checking for the next level
     private bool checkWinPlaceForButtons()
     {
         for (int i = 0; i < GameObject.Find("Round" + data_character.id_round_actually.ToString()).GetComponent<roundTilesController>().tiles.Count; i++)

@@ -218,32 +218,32 @@ public class roundController : MonoBehaviour
             // Music layout: in slot order, the first tile of each pair shows sound_ICON and plays
             // its clip when clicked, and its partner shows the picture. Example: {2,0,2,0} gives
             // slots 0 and 1 the sound icon, slot 2 picture 2 and slot 3 picture 0.
-            bool[] does = new bool[blocksCards.Length];
-            for (int i = 0; i < does.Length; i++)
+            bool[] assigned = new bool[blocksCards.Length];
+            for (int i = 0; i < assigned.Length; i++)
             {
-                does[i] = false;
+                assigned[i] = false;
             }
             for (int i = 0; i < blocksCards.Length; i++)
             {
-                if (!does[i])
+                if (!assigned[i])
                 {
                     
                     GameObject.Find("Round" + data_character.id_round_actually.ToString()).GetComponent<roundTilesController>().tiles[i].GetComponent<Image>().sprite = sound_ICON;
                     GameObject.Find("Round" + data_character.id_round_actually.ToString()).GetComponent<roundTilesController>().tiles[i].GetComponent<roundTilesControllerParent>().Tiles_Click_BTN.GetComponent<roundTilesControllerParentParent>().id_icon = blocksCards[i];
                     GameObject.Find("Round" + data_character.id_round_actually.ToString()).GetComponent<roundTilesController>().tiles[i].GetComponent<roundTilesControllerParent>().Tiles_Click_BTN.GetComponent<roundTilesControllerParentParent>().ismusicSwitch = true;
-                    does[i] = true;
-                    // Starting at j = i is harmless because does[i] is already set, so the first
+                    assigned[i] = true;
+                    // Starting at j = i is harmless because assigned[i] is already set, so the first
                     // hit is the partner.
                     for (int j = i; j < blocksCards.Length; j++)
                     {
-                        if (!does[j])
+                        if (!assigned[j])
                         {
                             if (blocksCards[i] == blocksCards[j])
                             {
                                 GameObject.Find("Round" + data_character.id_round_actually.ToString()).GetComponent<roundTilesController>().tiles[j].GetComponent<Image>().sprite = board[data_character.id_board_actually].icon[blocksCards[j]];
                                 GameObject.Find("Round" + data_character.id_round_actually.ToString()).GetComponent<roundTilesController>().tiles[j].GetComponent<roundTilesControllerParent>().Tiles_Click_BTN.GetComponent<roundTilesControllerParentParent>().id_icon = blocksCards[j];
                                 GameObject.Find("Round" + data_character.id_round_actually.ToString()).GetComponent<roundTilesController>().tiles[j].GetComponent<roundTilesControllerParent>().Tiles_Click_BTN.GetComponent<roundTilesControllerParentParent>().ismusicSwitch = false;
-                                does[j] = true;
+                                assigned[j] = true;
                                 break;
                             }
                         }

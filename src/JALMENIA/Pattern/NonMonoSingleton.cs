@@ -13,8 +13,8 @@ namespace JALMENIA.Pattern {
 		protected NonMonoSingleton() { }
 		
 		/// <summary>
-		/// Once any instance has been destroyed or the application is quitting, this returns null
-		/// for the rest of the run. Callers must check for null.
+		/// The first access creates the instance, and every access returns that same one; it is
+		/// never null.
 		/// </summary>
 		public static T Instance {
 			get {
